@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+
+namespace Google.Play.Games.WpfUtils.Views
+{
+    /// <summary>
+    /// TextBlock whose inline content can be set through a bindable list, since Inlines itself is
+    /// not a dependency property.
+    /// </summary>
+    public class InlineTextBlock : TextBlock
+    {
+        public static readonly DependencyProperty InlineListProperty =
+            DependencyProperty.Register(
+                "InlineList", typeof(List<Inline>), typeof(InlineTextBlock),
+                new UIPropertyMetadata(null, OnPropertyChanged));
+
+        public List<Inline> InlineList
+        {
+            get => (List<Inline>)GetValue(InlineListProperty);
+            set => SetValue(InlineListProperty, value);
+        }
+
+        private static void OnPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
+        {
+            InlineTextBlock inlineTextBlock = sender as InlineTextBlock;
+            // A null list throws, so the property cannot be cleared back to null once set.
+            if (inlineTextBlock == null || !(e.NewValue is List<Inline> newInlineList))
+            {
+                throw new InvalidOperationException();
+            }
+
+            inlineTextBlock.Inlines.Clear();
+            // Content is replaced wholesale; editing the list in place does not update the block.
+            inlineTextBlock.Inlines.AddRange(newInlineList);
+        }
+    }
+}
