@@ -1,4 +1,7 @@
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading.Tasks;
 using System.Windows.Input;
 using Google.Play.Games.WpfUtils.ViewModels;
 using Xunit;
@@ -27,5 +30,26 @@ public class RelayCommandTests
         Assert.False(command.CanExecute(null));
         allowed = true;
         Assert.True(command.CanExecute(null));
+    }
+
+    [Fact]
+    public void Execute_LogsAFaultedTask()
+    {
+        var log = new StringWriter();
+        var listener = new TextWriterTraceListener(log);
+        Trace.Listeners.Add(listener);
+        try
+        {
+            ICommand command = new RelayCommand(() => Task.FromException(new InvalidOperationException("task failed")));
+
+            command.Execute(null);
+
+            listener.Flush();
+            Assert.Contains("task failed", log.ToString());
+        }
+        finally
+        {
+            Trace.Listeners.Remove(listener);
+        }
     }
 }

@@ -42,7 +42,7 @@ namespace Google.Play.Games.WpfUtils.ViewModels
         }
 
         /// <summary>
-        /// The task is started but not awaited; see ToAction.
+        /// The task is awaited and its failure logged; see ToAction.
         /// </summary>
         public RelayCommand(Func<Task> execute, Func<bool> canExecute) : this(ToAction(execute), canExecute)
         {
@@ -82,15 +82,15 @@ namespace Google.Play.Games.WpfUtils.ViewModels
             _canExecute = canExecute;
         }
         /// <summary>
-        /// A null delegate stays null so the target constructor throws ArgumentNullException. Only
-        /// exceptions thrown before the task is returned are caught and logged; a fault inside the
-        /// returned task is not observed here.
+        /// A null delegate stays null so the target constructor throws ArgumentNullException. The
+        /// task is awaited, so an exception thrown by the delegate or inside the returned task is
+        /// caught and logged.
         /// </summary>
-        private static Action<object> ToAction(Func<Task> execute) => execute == null ? null : new Action<object>(_ =>
+        private static Action<object> ToAction(Func<Task> execute) => execute == null ? null : new Action<object>(async _ =>
         {
             try
             {
-                execute();
+                await execute();
             }
             catch (Exception e)
             {

@@ -1,3 +1,4 @@
+using System.Windows;
 using System.Windows.Controls;
 
 namespace Google.Play.Games.WpfUtils.Views
@@ -8,8 +9,10 @@ namespace Google.Play.Games.WpfUtils.Views
     public partial class CloseBox : UserControl
     {
         /// <summary>
-        /// Loads CloseBox.xaml, which declares no content of its own.
+        /// Loads CloseBox.xaml, which declares a close button.
         /// </summary>
         public CloseBox() => InitializeComponent();
+
+        private void Close_Click(object sender, RoutedEventArgs e) => Window.GetWindow(this)?.Close();
     }
 }
