@@ -26,8 +26,8 @@ namespace Google.Play.Games.WpfUtils.Views
         private static void OnPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             InlineTextBlock inlineTextBlock = sender as InlineTextBlock;
-            // A null list throws, so the property cannot be cleared back to null once set.
-            if (inlineTextBlock == null || !(e.NewValue is List<Inline> newInlineList))
+            // A null list clears the block.
+            if (inlineTextBlock == null || !((e.NewValue ?? new List<Inline>()) is List<Inline> newInlineList))
             {
                 throw new InvalidOperationException();
             }

@@ -45,6 +45,11 @@ namespace Google.Play.Games.WpfUtils.Views
         /// </summary>
         private double _secondaryPercentage;
 
+        /// <summary>
+        /// Counts state resets; a loop stops once the count differs from the one it started with.
+        /// </summary>
+        private int _indeterminateRun;
+
         public ProgressRing()
         {
             InitializeComponent();
@@ -59,23 +64,27 @@ namespace Google.Play.Games.WpfUtils.Views
 
         private void ResetIsIndeterminateState()
         {
+            _indeterminateRun++;
             if (IsVisible && IsIndeterminate)
             {
-                Percentage = 0;
+                // Current-value writes keep a binding on Percentage in place.
+                SetCurrentValue(PercentageProperty, 0.0);
                 _secondaryPercentage = InitialSecondaryPercentage;
                 // Not awaited; the loop resumes on the UI thread after each delay and stops by
-                // itself once either condition is false.
-                IncrementIndeterminateStateAsync();
+                // itself once either condition is false or the state is reset again.
+                IncrementIndeterminateStateAsync(_indeterminateRun);
             }
             else
             {
                 // Indeterminate drawing may leave the direction counterclockwise, and determinate
                 // drawing never sets it, so it is restored here.
                 ArcSegment.SweepDirection = SweepDirection.Clockwise;
+                // Drops the animation's current value, so the bound or set Percentage shows again.
+                InvalidateProperty(PercentageProperty);
             }
         }
 
-        private async Task IncrementIndeterminateStateAsync()
+        private async Task IncrementIndeterminateStateAsync(int run)
         {
             // 2/3 s ÷ 40 ≈ 0.0167 s per step.
             TimeSpan incrementDelay = TimeSpan.FromSeconds(TimeSpan.FromSeconds(IndeterminateSweepSeconds).TotalSeconds / IndeterminateSweepIterations);
@@ -85,13 +94,15 @@ namespace Google.Play.Games.WpfUtils.Views
                 for (int i = 0; i < IndeterminateSweepIterations && IsVisible && IsIndeterminate; i++)
                 {
                     await Task.Delay(incrementDelay);
-                    Percentage += FastEdgeIncrement;
+                    if (run != _indeterminateRun) return;
+                    SetCurrentValue(PercentageProperty, Percentage + FastEdgeIncrement);
                     _secondaryPercentage += SlowEdgeIncrement;
                 }
                 for (int i = 0; i < IndeterminateSweepIterations && IsVisible && IsIndeterminate; i++)
                 {
                     await Task.Delay(incrementDelay);
-                    Percentage += SlowEdgeIncrement;
+                    if (run != _indeterminateRun) return;
+                    SetCurrentValue(PercentageProperty, Percentage + SlowEdgeIncrement);
                     _secondaryPercentage += FastEdgeIncrement;
                 }
             }
