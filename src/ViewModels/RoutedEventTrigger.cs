@@ -1,5 +1,4 @@
 using System;
-using Google.Play.Games.Logging;
 using System.Windows;
 using Microsoft.Xaml.Behaviors;
 

@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Windows.Controls.Primitives;
 
 namespace Google.Play.Games.WpfUtils.Views
