@@ -15,13 +15,13 @@ public class DoubleToGridLengthConverter : IValueConverter
     {
         // Only a boxed double is accepted. An int or a string gives a 0-pixel length rather than
         // being converted.
-        return new GridLength(value is double ? (double)value : 0, GridUnitType.Pixel);
+        return new GridLength(value is double number ? number : 0, GridUnitType.Pixel);
     }
 
     /// <inheritdoc />
     public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
     {
         // The unit type is ignored, so a Star or Auto length returns only its numeric value.
-        return value is GridLength ? ((GridLength)value).Value : 0.0;
+        return value is GridLength length ? length.Value : 0.0;
     }
 }

@@ -87,7 +87,7 @@ namespace Google.Play.Games.WpfUtils.Views
         private async Task IncrementIndeterminateStateAsync(int run)
         {
             // 2/3 s ÷ 40 ≈ 0.0167 s per step.
-            TimeSpan incrementDelay = TimeSpan.FromSeconds(TimeSpan.FromSeconds(IndeterminateSweepSeconds).TotalSeconds / IndeterminateSweepIterations);
+            TimeSpan incrementDelay = TimeSpan.FromSeconds(IndeterminateSweepSeconds / IndeterminateSweepIterations);
             while (IsVisible && IsIndeterminate)
             {
                 // Conditions are rechecked each step so the loop stops within one delay.
@@ -152,7 +152,7 @@ namespace Google.Play.Games.WpfUtils.Views
         {
             // Radius is the outer size; the stroke centreline sits half a stroke inside, e.g. 24 −
             // 4/2 = 22 for the defaults.
-            double radius = Radius - StrokeThickness / 2.0f;
+            double radius = Radius - StrokeThickness / 2.0;
             if (IsIndeterminate)
             {
                 // Percent values grow without bound in the loop, so they are wrapped to an angle,
@@ -172,7 +172,7 @@ namespace Google.Play.Games.WpfUtils.Views
             {
                 // Values above 100 are capped at 360 degrees.
                 double angle = Math.Min(Percentage, 100) / 100 * 360;
-                Point startPoint = GetPoint(0.0f, radius);
+                Point startPoint = GetPoint(0.0, radius);
                 Point endPoint = GetPoint(angle, radius);
                 // Arcs over 180 degrees need the large-arc flag, or the shorter arc between the
                 // same points is drawn.
@@ -197,7 +197,7 @@ namespace Google.Play.Games.WpfUtils.Views
         {
             // Subtracting 90 puts 0 degrees at the top; with screen Y pointing down, larger angles
             // move clockwise.
-            var angle = Math.PI / 180.0f * (degrees - 90);
+            var angle = Math.PI / 180.0 * (degrees - 90);
             var point = new Point(radius * Math.Cos(angle), radius * Math.Sin(angle));
             // Moves the centre from the origin to radius plus half a stroke, e.g. (24, 24) for the
             // defaults.
